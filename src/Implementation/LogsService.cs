@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Logging;
-using NormeLor.Frame.Core.Common.Enums;
 using NormeLor.Frame.Core.Common.Model;
 using NormeLor.Frame.Core.Services;
 using NormeLor.Service.Plugin.Caches;
