@@ -1,4 +1,5 @@
 using Microsoft.Extensions.Logging;
+using NormeLor.Frame.Core.Common.Helper;
 using NormeLor.Frame.Core.Common.Model;
 using NormeLor.Frame.Core.Services;
 using NormeLor.Service.Plugin.Caches;
@@ -32,7 +33,7 @@ namespace NormeLor.Service.Plugin.Logs.Implementation
         {
             ResultBaseModel result =new ResultBaseModel { Success = false,Msg="系统异常报错!" };
 
-            var model = new LogError { CreatTime = DateTime.Now, Operator = Post.Operator, Remarks = Post.Remarks, Status = ServiceLogsStatus.Error, EnterParameters = NormeLor.Frame.Core.Common.Helper.StringHelper.Serialize(Post.EnterParameters), Location = Post.Location, Method = Post.Method, Name = Post.Name, ProduceResults = Post.MessageResults };
+            var model = new LogError { CreatTime = DateTime.Now, Operator = Post.Operator, Remarks = Post.Remarks, Status = ServiceLogsStatus.Error, EnterParameters = StringHelper.Serialize(Post.EnterParameters), Location = Post.Location, Method = Post.Method, Name = Post.Name, ProduceResults = Post.MessageResults };
 
             // When an exception is supplied, its message, inner message and stack trace replace
             // MessageResults in ProduceResults.
@@ -65,14 +66,14 @@ namespace NormeLor.Service.Plugin.Logs.Implementation
             {
                 // A failed write is not retried; the serialized input and the exception go to the
                 // application logger only.
-                result.Msg = $"DateTime:{DateTime.Now}  SaveLogErrorAsync-Exception :Post{NormeLor.Frame.Core.Common.Helper.StringHelper.Serialize(Post)} Exception:{ex.Message} InnerException:{ex.InnerException?.Message}";
+                result.Msg = $"DateTime:{DateTime.Now}  SaveLogErrorAsync-Exception :Post{StringHelper.Serialize(Post)} Exception:{ex.Message} InnerException:{ex.InnerException?.Message}";
 
                 _logger.LogError(result.Msg);
             }
 
             // This runs whether the Redis write succeeded or not, so every error record is also
             // written to the application logger.
-            _logger.LogError($"DateTime:{DateTime.Now}  SaveLogErrorAsync:Post{NormeLor.Frame.Core.Common.Helper.StringHelper.Serialize(model)}");
+            _logger.LogError($"DateTime:{DateTime.Now}  SaveLogErrorAsync:Post{StringHelper.Serialize(model)}");
 
             return result;
         }
