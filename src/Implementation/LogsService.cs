@@ -39,7 +39,7 @@ namespace NormeLor.Service.Plugin.Logs.Implementation
             // MessageResults in ProduceResults.
             if (Post.ExceptionResults !=null)
             {
-                model.ProduceResults = $"Exception:{Post.ExceptionResults?.Message}  InnerException:{Post.ExceptionResults?.InnerException?.Message} StackTrace:{Post.ExceptionResults?.StackTrace}";
+                model.ProduceResults = $"Exception:{Post.ExceptionResults.Message}  InnerException:{Post.ExceptionResults.InnerException?.Message} StackTrace:{Post.ExceptionResults.StackTrace}";
             }
 
             try
