@@ -35,7 +35,7 @@ namespace NormeLor.Service.Plugin.Logs.DTO
         /// 状态
         /// </summary>
         [Description("操作人")]        
-        public int Status { get; set; }= 1;
+        public int Status { get; set; } = (int)ServiceLogsStatus.Normal;
 
     }
 }
